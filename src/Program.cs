@@ -18,7 +18,7 @@ namespace MCPL_Upgrader
 
 
 
-            string fileUrl = "https://updates.example/MCParodyLauncher-Updater/releases/download/main/updater.exe";
+            string fileUrl = Environment.GetEnvironmentVariable("UPDATER_URL") ?? "https://updates.example/MCParodyLauncher-Updater/releases/download/main/updater.exe";
 
             using (WebClient webClient = new WebClient())
             {
