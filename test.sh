@@ -1,5 +1,5 @@
 # End-to-end: the built upgrader fetches a new updater.exe from 127.0.0.1, installs and starts it.
-dotnet build -nologo -v q >/dev/null || exit 1
+dotnet build -nologo -v q || exit 1
 exe=$PWD/bin/Debug/net48/Upgrader.exe
 t=$(mktemp -d) && cd "$t" && mkdir -p srv "app dir" MCParodyLauncher/updater
 echo 'class U{static void Main(){System.IO.File.Create("ran");}}' > u.cs
